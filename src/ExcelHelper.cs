@@ -1,0 +1,172 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+
+namespace TALMEVO
+{
+    /// <summary>
+    /// Imports and exports one-sheet tables through NPOI, choosing the file with a Windows Forms
+    /// dialog.
+    /// </summary>
+    class ExcelHelper  //读取excel
+    {
+        /// <summary>
+        /// 将Excel内容返回给DataTable
+        /// </summary>
+        public DataTable GetDataFromExcelByConn(bool hasTitle = false)
+        {
+            DataTable dtexcel = new DataTable();              //定义要返回的datatable对象
+            OpenFileDialog dlg = new OpenFileDialog();        //获取要读取的excel
+            dlg.Filter = "Excel(*.xlsx)|*.xlsx|Excel(*.xls)|*.xls";
+            dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            dlg.Multiselect = false;
+            if (dlg.ShowDialog() == DialogResult.Cancel) //选择文件，点取消
+            {
+                return dtexcel;
+            }
+            string filePath = dlg.FileName;                   //获取返回的excel文件绝对路径
+            string fileExtension = Path.GetExtension(filePath); //根据文件绝对路径获取文件的后缀名
+
+            //定义要使用的变量
+            if (string.IsNullOrEmpty(fileExtension))
+                return dtexcel;
+            FileStream fs = null;
+            fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+            IWorkbook wb = null;
+            try
+            {
+                // WorkbookFactory detects xls or xlsx from the content, so the extension only
+                // needs to be present, not correct; the stream is closed at once since the
+                // workbook stays in memory.
+                wb = WorkbookFactory.Create(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
+            ISheet sheet = null;
+            sheet = wb.GetSheet("DAC");         //根据excel 表名获取表，有可能表名没记住，所以直接取第一个表
+            if (sheet == null)
+            {
+                sheet = wb.GetSheetAt(0);
+            }
+            int startRow = 0;
+            if (sheet != null)
+            {
+                // A sheet with no first row leaves firstrow null, which makes the next line throw.
+                IRow firstrow = sheet.GetRow(0);
+                int cellCount = firstrow.LastCellNum;  //获取标题列最大单元格数
+                int j;
+                for (j = (int)(firstrow.FirstCellNum); j < cellCount; ++j)
+                {
+                    ICell cell = firstrow.GetCell(j);         //将标题列数据放入datatable
+                    if (cell != null)
+                    {
+                        // Header cells must be text; a numeric header cell makes StringCellValue
+                        // throw.
+                        string cellValue = cell.StringCellValue;
+                        if (cellValue != null)
+                        {
+                            // Duplicate header names make Columns.Add throw.
+                            DataColumn column = new DataColumn(cellValue);
+                            dtexcel.Columns.Add(column);
+                        }
+                    }
+                    // Set inside the loop, so if the header has no cells the start row stays 0 and
+                    // the header row would be read as data.
+                    startRow = sheet.FirstRowNum + 1;   //从第二行开始读取
+                }
+                int rowCount = sheet.LastRowNum;
+                for (int i = startRow; i <= rowCount; ++i)  //读取工作表的数据
+                {
+                    IRow row = sheet.GetRow(i);
+                    if (row == null) continue;
+
+                    DataRow dataRow = dtexcel.NewRow();
+                    // Cells are placed by sheet column index, which only lines up with the table
+                    // columns when the header starts in column A and has no empty or skipped
+                    // cells; for example, a header in B to D gives three columns, and the cell in
+                    // column D at index 3 lands outside the table.
+                    for (int j1 = row.FirstCellNum; j1 < cellCount; ++j1)
+                    {
+                        if (row.GetCell(j1) != null)
+                            dataRow[j1] = row.GetCell(j1).ToString();
+                    }
+                    dtexcel.Rows.Add(dataRow);
+                }
+            }
+            return dtexcel;
+        }
+        /// <summary>
+        /// 将DataTable中的数据写入excel中
+        /// </summary>
+        /// <param name="dataTable"></param>
+        /// <returns></returns>
+        public void DataTableToExcel(DataTable dataTable)
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "Excel(*.xlsx)|*.xlsx|Excel(*.xls)|*.xls";
+            dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            dlg.DefaultExt = ".xlsx";
+            dlg.FileName = "DAC.xlsx";
+            // The default name DAC.xlsx always has an extension, so this check never returns here.
+            if (string.IsNullOrEmpty(Path.GetExtension(dlg.FileName)))
+                return;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                FileStream fs = null;
+                // FileMode.Create truncates an existing file before the workbook is built.
+                fs = new FileStream(dlg.FileName, FileMode.Create, FileAccess.ReadWrite);
+                int startRow = 0;
+                IWorkbook wb = null;
+                // The .xlsx test must come first, because ".xls" also matches inside ".xlsx"; a
+                // name with neither extension closes the empty file and returns.
+                if (dlg.FileName.IndexOf(".xlsx") > 0)
+                {
+                    wb = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                }
+                else if (dlg.FileName.IndexOf(".xls") > 0)
+                {
+                    wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+                }
+                ISheet sheet = null;
+                if (wb != null)
+                {
+                    sheet = wb.CreateSheet("DAC");
+                }
+                else
+                {
+                    fs.Close();
+                    return;
+                }
+                IRow firstrow = sheet.CreateRow(startRow);
+                for (int j = 0; j < dataTable.Columns.Count; ++j)
+                {
+                    firstrow.CreateCell(j).SetCellValue(dataTable.Columns[j].ColumnName);
+                }
+                startRow = 1;
+                for (int i = 0; i < dataTable.Rows.Count; ++i)
+                {
+                    IRow nrow = sheet.CreateRow(startRow);
+                    for (int j = 0; j < dataTable.Columns.Count; ++j)
+                    {
+                        // Cell values go through ToString, so numbers are stored as text and
+                        // DBNull becomes an empty string.
+                        nrow.CreateCell(j).SetCellValue(dataTable.Rows[i][j].ToString());
+                    }
+                    startRow++;
+                }
+                try
+                {
+                    wb.Write(fs);
+                }
+                finally
+                {
+                    fs.Close();
+                }
+            }
+        }
+    }
+}
