@@ -9,6 +9,51 @@ using System.Windows.Threading;
 namespace TALMEVO
 {
     /// <summary>
+    /// MainWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        ARM arm;
+        FPGA fpga;
+        Phase phase;
+        Temperature temperature;
+        Other other;
+        ExcelHelper excelHelper = new ExcelHelper();
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            ConfigurationApp.ConfigurationAppInit();
+            // Each view model is the DataContext of its own part of the window.
+            arm = new ARM();
+            fpga = new FPGA();
+            phase = new Phase();
+            temperature = new Temperature();
+            other = new Other();
+            GroupBox_ARM.DataContext = arm;
+            GroupBox_FPGA.DataContext = fpga;
+            GroupBox_Phase.DataContext = phase;
+            GroupBox_Temperature.DataContext = temperature;
+            GroupBox_Other.DataContext = other;
+        }
+        private void Button_Admini_Click(object sender, RoutedEventArgs e)
+        {
+            Admini admini = new Admini();
+            admini.ShowDialog();
+            // The FPGA part shows only after Admini has stored the right password.
+            if (ConfigurationApp.Password == ConfigurationApp.AdministratorPassword)
+                GroupBox_FPGA.Visibility = Visibility.Visible;
+        }
+        private void Button_ExcelExport_Click(object sender, RoutedEventArgs e)
+        {
+            excelHelper.DataTableToExcel(fpga.DataTable_UfmRead);
+        }
+        private void Button_ExcelImport_Click(object sender, RoutedEventArgs e)
+        {
+            fpga.DataTable_UfmWrite = excelHelper.GetDataFromExcelByConn();
+        }
+    }
+    /// <summary>
     /// Binding source for the twenty-step profile. Every setter raises PropertyChanged with a name
     /// that must match its property exactly, or bound controls stop refreshing.
     /// </summary>
