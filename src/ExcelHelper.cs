@@ -85,14 +85,13 @@ namespace TALMEVO
                     if (row == null) continue;
 
                     DataRow dataRow = dtexcel.NewRow();
-                    // Cells are placed by sheet column index, which only lines up with the table
-                    // columns when the header starts in column A and has no empty or skipped
-                    // cells; for example, a header in B to D gives three columns, and the cell in
-                    // column D at index 3 lands outside the table.
+                    // Cells are placed by their offset from the header's first cell, which only
+                    // lines up with the table columns when the header has no empty or skipped
+                    // cells.
                     for (int j1 = row.FirstCellNum; j1 < cellCount; ++j1)
                     {
                         if (row.GetCell(j1) != null)
-                            dataRow[j1] = row.GetCell(j1).ToString();
+                            dataRow[j1 - firstrow.FirstCellNum] = row.GetCell(j1).ToString();
                     }
                     dtexcel.Rows.Add(dataRow);
                 }
