@@ -15,6 +15,15 @@ namespace Tests
     {
         readonly ExcelHelper excelHelper = new ExcelHelper();
 
+        /// <summary>
+        /// ExcelHelper's dialogs open at the Desktop folder. Where it is missing, Mono's dialog falls
+        /// back to the folder it remembers, and hangs on accept when that folder has been deleted.
+        /// </summary>
+        public ExcelHelperTests()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        }
+
         static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)
