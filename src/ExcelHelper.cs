@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -55,8 +56,10 @@ namespace TALMEVO
             int startRow = 0;
             if (sheet != null)
             {
-                // A sheet with no first row leaves firstrow null, which makes the next line throw.
                 IRow firstrow = sheet.GetRow(0);
+                if (firstrow == null)            //首行为空，没有标题
+                    return dtexcel;
+                List<int> titleCells = new List<int>();   //每个标题所在的列号
                 int cellCount = firstrow.LastCellNum;  //获取标题列最大单元格数
                 int j;
                 for (j = (int)(firstrow.FirstCellNum); j < cellCount; ++j)
@@ -64,14 +67,13 @@ namespace TALMEVO
                     ICell cell = firstrow.GetCell(j);         //将标题列数据放入datatable
                     if (cell != null)
                     {
-                        // Header cells must be text; a numeric header cell makes StringCellValue
-                        // throw.
-                        string cellValue = cell.StringCellValue;
+                        string cellValue = cell.ToString();
                         if (cellValue != null)
                         {
                             // Duplicate header names make Columns.Add throw.
                             DataColumn column = new DataColumn(cellValue);
                             dtexcel.Columns.Add(column);
+                            titleCells.Add(j);
                         }
                     }
                     // Set inside the loop, so if the header has no cells the start row stays 0 and
@@ -85,13 +87,13 @@ namespace TALMEVO
                     if (row == null) continue;
 
                     DataRow dataRow = dtexcel.NewRow();
-                    // Cells are placed by their offset from the header's first cell, which only
-                    // lines up with the table columns when the header has no empty or skipped
-                    // cells.
+                    // Cells go to the column of the header cell above them; cells with no header
+                    // above them are not read.
                     for (int j1 = row.FirstCellNum; j1 < cellCount; ++j1)
                     {
-                        if (row.GetCell(j1) != null)
-                            dataRow[j1 - firstrow.FirstCellNum] = row.GetCell(j1).ToString();
+                        int k = titleCells.IndexOf(j1);
+                        if (k >= 0 && row.GetCell(j1) != null)
+                            dataRow[k] = row.GetCell(j1).ToString();
                     }
                     dtexcel.Rows.Add(dataRow);
                 }

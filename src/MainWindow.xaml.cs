@@ -636,9 +636,8 @@ namespace TALMEVO
 
         public static string ToOnOff(bool b)
         {
-            // true maps to "OFF" and false to "ON"; any caller reading the text must use this
-            // mapping.
-            return b ? "OFF" : "ON";
+            // true maps to "ON" and false to "OFF", the same mapping that the string form reads back.
+            return b ? "ON" : "OFF";
         }
         public static bool ToOnOff(string str)
         {

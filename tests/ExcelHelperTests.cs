@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HeaderPastColumnA_ImportsIntoTheRightColumns()
+        public void HeaderPastColumnAWithAGap_ImportsIntoTheRightColumns()
         {
             string path = TempPath(".xlsx");
             var workbook = new XSSFWorkbook();
@@ -93,12 +93,16 @@ namespace Tests
             IRow header = sheet.CreateRow(0);
             IRow data = sheet.CreateRow(1);
             string[] names = { "序号", "DAC0", "DAC1" };
+            int[] columns = { 1, 3, 4 };
             double[] values = { 1, 100, 200 };
             for (int i = 0; i < 3; ++i)
             {
-                header.CreateCell(i + 1).SetCellValue(names[i]);
-                data.CreateCell(i + 1).SetCellValue(values[i]);
+                header.CreateCell(columns[i]).SetCellValue(names[i]);
+                data.CreateCell(columns[i]).SetCellValue(values[i]);
             }
+            // Cells with no header above them, left of the header and in its gap, are not read.
+            data.CreateCell(0).SetCellValue(7);
+            data.CreateCell(2).SetCellValue(8);
             using (var fs = new FileStream(path, FileMode.Create))
                 workbook.Write(fs);
 

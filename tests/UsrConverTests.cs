@@ -51,10 +51,12 @@ namespace Tests
         }
 
         [Fact]
-        public void ToOnOff_MapsTrueToOffAndOnlyExactOnToTrue()
+        public void ToOnOff_ParsesBackWhatItShowsAndOnlyExactOnIsTrue()
         {
-            Assert.Equal("OFF", UsrConver.ToOnOff(true));
-            Assert.Equal("ON", UsrConver.ToOnOff(false));
+            Assert.Equal("ON", UsrConver.ToOnOff(true));
+            Assert.Equal("OFF", UsrConver.ToOnOff(false));
+            Assert.True(UsrConver.ToOnOff(UsrConver.ToOnOff(true)));
+            Assert.False(UsrConver.ToOnOff(UsrConver.ToOnOff(false)));
             Assert.True(UsrConver.ToOnOff("ON"));
             Assert.False(UsrConver.ToOnOff("OFF"));
             Assert.False(UsrConver.ToOnOff("on"));
