@@ -33,8 +33,7 @@ namespace TALMEVO
             //定义要使用的变量
             if (string.IsNullOrEmpty(fileExtension))
                 return dtexcel;
-            FileStream fs = null;
-            fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             IWorkbook wb = null;
             try
             {
@@ -47,8 +46,7 @@ namespace TALMEVO
             {
                 fs.Close();
             }
-            ISheet sheet = null;
-            sheet = wb.GetSheet("DAC");         //根据excel 表名获取表，有可能表名没记住，所以直接取第一个表
+            ISheet sheet = wb.GetSheet("DAC");         //根据excel 表名获取表，有可能表名没记住，所以直接取第一个表
             if (sheet == null)
             {
                 sheet = wb.GetSheetAt(0);
@@ -62,7 +60,7 @@ namespace TALMEVO
                 List<int> titleCells = new List<int>();   //每个标题所在的列号
                 int cellCount = firstrow.LastCellNum;  //获取标题列最大单元格数
                 int j;
-                for (j = (int)(firstrow.FirstCellNum); j < cellCount; ++j)
+                for (j = firstrow.FirstCellNum; j < cellCount; ++j)
                 {
                     ICell cell = firstrow.GetCell(j);         //将标题列数据放入datatable
                     if (cell != null)
@@ -117,9 +115,8 @@ namespace TALMEVO
                 return;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs = null;
                 // FileMode.Create truncates an existing file before the workbook is built.
-                fs = new FileStream(dlg.FileName, FileMode.Create, FileAccess.ReadWrite);
+                FileStream fs = new FileStream(dlg.FileName, FileMode.Create, FileAccess.ReadWrite);
                 int startRow = 0;
                 IWorkbook wb = null;
                 // The .xlsx test must come first, because ".xls" also matches inside ".xlsx"; a
